@@ -1,6 +1,6 @@
 using System;
-using ZoomLa.BLL;
-using ZoomLa.Common;
+using EvreTix.BLL;
+using EvreTix.Common;
 public partial class manage_BBS_ForumSettings : System.Web.UI.Page
 {
     B_Admin badmin = new B_Admin();
@@ -10,32 +10,32 @@ public partial class manage_BBS_ForumSettings : System.Web.UI.Page
         badmin.CheckIsLogin();
         if (!IsPostBack)
         {
-            EnableRSS.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.EnableRSS.ToString();
-            OpeningTheme.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.OpeningTheme.ToString();
-            AllowTags.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.AllowTags.ToString();
-            MouseContent.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.MouseContent.ToString();
-            DefaultMode.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.DefaultMode;
-            TxtDefaultThemeRSS.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.DefaultThemeRSS;
-            TxtThemePage.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.ThemePage.ToString();
-            TxtPostPage.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.PostPage.ToString();
-            TxtMinOption.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.MinOption.ToString();
-            TxtMaxOption.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.MaxOption.ToString();
-            DisplayBrowsingUsers.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.DisplayBrowsingUsers.ToString();
-            DisplayBrowsingTop.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.DisplayBrowsingTop.ToString();
-            DisplayModification.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.DisplayModification.ToString();
-            ForReasons.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.ForReasons.ToString();
-            TxtTimeEdit.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.TimeEdit.ToString();
-            AllowRepeatPost.SelectedValue = ZoomLa.Components.SiteConfig.BbsForumSettings.AllowRepeatPost.ToString();
-            TxtIntervalTime.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.IntervalTime.ToString();
-            TxtTimeRegister.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.TimeRegister.ToString();
-            TxtReplyHot.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.ReplyHot.ToString();
-            TxtNumberHot.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.NumberHot.ToString();
-            TxtReTieLimit.Text = ZoomLa.Components.SiteConfig.BbsForumSettings.ReTieLimit.ToString();
+            EnableRSS.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.EnableRSS.ToString();
+            OpeningTheme.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.OpeningTheme.ToString();
+            AllowTags.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.AllowTags.ToString();
+            MouseContent.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.MouseContent.ToString();
+            DefaultMode.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.DefaultMode;
+            TxtDefaultThemeRSS.Text = EvreTix.Components.SiteConfig.BbsForumSettings.DefaultThemeRSS;
+            TxtThemePage.Text = EvreTix.Components.SiteConfig.BbsForumSettings.ThemePage.ToString();
+            TxtPostPage.Text = EvreTix.Components.SiteConfig.BbsForumSettings.PostPage.ToString();
+            TxtMinOption.Text = EvreTix.Components.SiteConfig.BbsForumSettings.MinOption.ToString();
+            TxtMaxOption.Text = EvreTix.Components.SiteConfig.BbsForumSettings.MaxOption.ToString();
+            DisplayBrowsingUsers.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.DisplayBrowsingUsers.ToString();
+            DisplayBrowsingTop.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.DisplayBrowsingTop.ToString();
+            DisplayModification.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.DisplayModification.ToString();
+            ForReasons.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.ForReasons.ToString();
+            TxtTimeEdit.Text = EvreTix.Components.SiteConfig.BbsForumSettings.TimeEdit.ToString();
+            AllowRepeatPost.SelectedValue = EvreTix.Components.SiteConfig.BbsForumSettings.AllowRepeatPost.ToString();
+            TxtIntervalTime.Text = EvreTix.Components.SiteConfig.BbsForumSettings.IntervalTime.ToString();
+            TxtTimeRegister.Text = EvreTix.Components.SiteConfig.BbsForumSettings.TimeRegister.ToString();
+            TxtReplyHot.Text = EvreTix.Components.SiteConfig.BbsForumSettings.ReplyHot.ToString();
+            TxtNumberHot.Text = EvreTix.Components.SiteConfig.BbsForumSettings.NumberHot.ToString();
+            TxtReTieLimit.Text = EvreTix.Components.SiteConfig.BbsForumSettings.ReTieLimit.ToString();
         }
     }
     protected void Button2_Click(object sender, EventArgs e)
     {
-        ZoomLa.Components.SiteConfigInfo siteConfig = ZoomLa.Components.SiteConfig.ConfigInfo();
+        EvreTix.Components.SiteConfigInfo siteConfig = EvreTix.Components.SiteConfig.ConfigInfo();
         siteConfig.BbsForumSettings.EnableRSS = int.Parse(EnableRSS.SelectedValue);
         siteConfig.BbsForumSettings.OpeningTheme = int.Parse(OpeningTheme.SelectedValue);
         siteConfig.BbsForumSettings.AllowTags = int.Parse(AllowTags.SelectedValue);
@@ -57,7 +57,7 @@ public partial class manage_BBS_ForumSettings : System.Web.UI.Page
         siteConfig.BbsForumSettings.ReplyHot = int.Parse(TxtReplyHot.Text);
         siteConfig.BbsForumSettings.NumberHot = int.Parse(TxtNumberHot.Text);
         siteConfig.BbsForumSettings.ReTieLimit = int.Parse(TxtReTieLimit.Text);
-        ZoomLa.Components.SiteConfig siteConfigChild = new ZoomLa.Components.SiteConfig();
+        EvreTix.Components.SiteConfig siteConfigChild = new EvreTix.Components.SiteConfig();
         try
         {
             siteConfigChild.Update(siteConfig);

@@ -1,0 +1,8 @@
+using System;
+
+namespace EvreTix.Model
+{
+    public class M_BBS_AdvRange
+    {
+    }
+}

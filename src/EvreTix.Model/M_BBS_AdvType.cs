@@ -1,0 +1,10 @@
+using System;
+
+namespace EvreTix.Model
+{
+    public class M_BBS_AdvType
+    {
+        public string AdvTypeName { get; set; } = "";
+        public string AdvTypeIntro { get; set; } = "";
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace EvreTix.Model
+{
+    public class M_Game_Gh
+    {
+        public int Gid { get; set; }
+        public string Gname { get; set; } = "";
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EvreTix.Model
+{
+    public class M_UserInfo
+    {
+        public int UserID { get; set; }
+    }
+}
