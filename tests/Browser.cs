@@ -50,11 +50,15 @@ namespace EvreTix.Tests
             return Fields().TryGetValue(name, out string value) ? value : null;
         }
 
-        // The name of the first input whose value or onclick names the given text, such as a grid's command button.
-        public string ButtonName(string pattern)
+        // The name of the button with this caption in the table row that shows the given text.
+        public string ButtonIn(string rowText, string caption)
         {
-            Match tag = Regex.Matches(Html, "<input\\b[^>]*>").FirstOrDefault(m => Regex.IsMatch(m.Value, pattern));
-            return tag == null ? null : Attr(tag.Value, "name");
+            foreach (Match row in Regex.Matches(Html, "<tr\\b.*?</tr>", RegexOptions.Singleline))
+            {
+                Match button = Regex.Match(row.Value, "<input\\b[^>]*value=\"" + Regex.Escape(caption) + "\"[^>]*>");
+                if (row.Value.Contains(rowText) && button.Success) return Attr(button.Value, "name");
+            }
+            return null;
         }
 
         private static string Attr(string tag, string name)

@@ -85,5 +85,8 @@ public partial class manage_BBS_ForumManage : System.Web.UI.Page
     //搜索
     protected void btnSeach_Click(object sender, EventArgs e)
     {
+        int gid = EvreTix.Common.DataConverter.CLng(DropDownList1.SelectedValue);
+        Egv.DataSource = gid == -1 ? bforums.Select_All() : bforums.GetSelectByGroupID(gid);
+        Egv.DataBind();
     }
 }

@@ -121,6 +121,6 @@ public partial class manage_BBS_ManageGroups : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        Response.Redirect("AddGroup.aspx");
+        Response.Redirect("AddGroup.aspx?menu=add");
     }
 }
