@@ -17,8 +17,9 @@ namespace EvreTix.Tests
     // Serves a copy of the built site (fresh database and Site.config) through start.sh on free loopback ports.
     public class SiteFixture : IDisposable
     {
-        // Seed rows that only the tests need: an admin without the bbsconfig and AddGroup permissions.
-        private const string TestSeed = "\nINSERT INTO Admin (AdminName, AdminPassword, Permissions) VALUES ('editor', '78CFED6499786F46BE5D29A87740F5D1', '');\n";
+        // Seed rows that only the tests need: an admin without the bbsconfig and AddGroup permissions, two users to delete.
+        private const string TestSeed = "\nINSERT INTO Admin (AdminName, AdminPassword, Permissions) VALUES ('editor', '78CFED6499786F46BE5D29A87740F5D1', '');\n"
+            + "INSERT INTO BBS_Users (UserName, UserRoleID, UserRegisterTime, UserActivityTime, Birthday) VALUES ('mouse', 5, '2024-01-01 00:00:00', '2026-12-08 00:00:00', '2000-01-01 00:00:00'), ('wolf', 5, '2024-01-01 00:00:00', '2026-12-08 00:00:00', '2000-01-01 00:00:00');\n";
 
         private readonly Process server;
         private readonly string root;
@@ -49,6 +50,8 @@ namespace EvreTix.Tests
                 {
                 }
             }
+            // Mono signs the first Forms ticket of a new application with a key it does not keep: sign in once first.
+            SignedIn();
         }
 
         public Browser SignedIn(string name = "admin", string password = "admin888")

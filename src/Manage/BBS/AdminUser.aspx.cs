@@ -70,8 +70,6 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
         DataTable dt = buser.Select_All();
         dt.DefaultView.Sort = "UserID desc";
         this.Page_list(dt);
-        Egv.DataSource = dt;
-        Egv.DataBind();
     }
 
     /// <summary>
