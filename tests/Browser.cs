@@ -35,7 +35,7 @@ namespace EvreTix.Tests
             foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
             {
                 MatchCollection options = Regex.Matches(select.Groups[2].Value, "<option\\b[^>]*>", RegexOptions.IgnoreCase);
-                Match chosen = options.FirstOrDefault(o => Attr(o.Value, "selected") != null) ?? options.FirstOrDefault();
+                Match chosen = options.FirstOrDefault(o => Attr(o.Value, "selected") != null) ?? (Attr(select.Groups[1].Value, "multiple") == null ? options.FirstOrDefault() : null);
                 if (chosen != null) fields[Attr(select.Groups[1].Value, "name")] = Attr(chosen.Value, "value");
             }
             foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>(.*?)</textarea>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
@@ -99,7 +99,7 @@ namespace EvreTix.Tests
             return Read(client.GetAsync(url).Result);
         }
 
-        // Posts the page's form with its current fields, the typed ones (null removes a field) and the button pressed.
+        // Posts the page's form with its current fields, the typed ones (null removes a field, '\0' separates the values of a multiple list) and the button pressed.
         public Page Post(Page page, string button, Dictionary<string, string> typed = null, string action = null)
         {
             Dictionary<string, string> fields = page.Fields();
@@ -110,7 +110,8 @@ namespace EvreTix.Tests
             }
             if (button != null) fields[button] = "x";
             action ??= WebUtility.HtmlDecode(Regex.Match(page.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
-            return Read(client.PostAsync(new Uri(page.Url, action), new FormUrlEncodedContent(fields)).Result);
+            IEnumerable<KeyValuePair<string, string>> pairs = fields.SelectMany(f => f.Value.Split('\0').Select(v => new KeyValuePair<string, string>(f.Key, v)));
+            return Read(client.PostAsync(new Uri(page.Url, action), new FormUrlEncodedContent(pairs)).Result);
         }
 
         // A postback raised by a control's script (AutoPostBack lists, link buttons).

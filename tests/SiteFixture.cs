@@ -38,7 +38,9 @@ namespace EvreTix.Tests
             File.AppendAllText(Path.Combine(root, "App_Data", "EvreTix.sql"), TestSeed);
             int port = FreePort(), fcgi = FreePort();
             BaseUrl = "http://127.0.0.1:" + port;
-            server = Process.Start(new ProcessStartInfo("bash", new[] { Path.Combine(repo, "start.sh"), root, port.ToString(), fcgi.ToString() }) { RedirectStandardOutput = true, RedirectStandardError = true });
+            ProcessStartInfo start = new ProcessStartInfo("bash", new[] { Path.Combine(repo, "start.sh"), root, port.ToString(), fcgi.ToString() }) { RedirectStandardOutput = true, RedirectStandardError = true };
+            start.Environment["TMPDIR"] = Directory.CreateDirectory(root + "-run").FullName;
+            server = Process.Start(start);
             using HttpClient client = new HttpClient();
             for (DateTime end = DateTime.Now.AddSeconds(120); ; Thread.Sleep(500))
             {
@@ -86,6 +88,7 @@ namespace EvreTix.Tests
             server.Kill(true);
             server.WaitForExit();
             Directory.Delete(root, true);
+            Directory.Delete(root + "-run", true);
         }
     }
 }
