@@ -52,8 +52,6 @@ namespace EvreTix.Tests
                 {
                 }
             }
-            // Mono signs the first Forms ticket of a new application with a key it does not keep: sign in once first.
-            SignedIn();
         }
 
         public Browser SignedIn(string name = "admin", string password = "admin888")

@@ -56,6 +56,7 @@ namespace EvreTix.BLL
             {
                 return false;
             }
+            FormsAuthentication.Initialize();
             FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(1, adminName, DateTime.Now, DateTime.Now.AddMinutes(FormsAuthentication.Timeout.TotalMinutes), false, code);
             HttpContext.Current.Response.Cookies.Add(new HttpCookie(FormsAuthentication.FormsCookieName, FormsAuthentication.Encrypt(ticket)) { Path = FormsAuthentication.FormsCookiePath, HttpOnly = true });
             return true;
