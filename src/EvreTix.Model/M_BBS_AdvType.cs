@@ -1,4 +1,3 @@
-
 namespace EvreTix.Model
 {
     public class M_BBS_AdvType
