@@ -84,8 +84,7 @@ namespace EvreTix.BLL
                 {
                     if (dt.Columns.Contains(p.Name) && dt.Rows[0][p.Name] != DBNull.Value)
                     {
-                        object value = dt.Rows[0][p.Name];
-                        p.SetValue(model, p.PropertyType == typeof(DateTime) ? Convert.ToDateTime(value.ToString()) : Convert.ChangeType(value, p.PropertyType), null);
+                        p.SetValue(model, Convert.ChangeType(dt.Rows[0][p.Name], p.PropertyType), null);
                     }
                 }
             }

@@ -11,7 +11,7 @@ namespace EvreTix.Common
             string ip = HttpContext.Current.Request.UserHostAddress;
             foreach (string line in SiteConfig.BbsFilterSetConfig.ProhibitIPAddress.Split('\r', '\n'))
             {
-                if (line.Trim() != "" && line.Trim() == ip)
+                if (line.Trim() == ip)
                 {
                     HttpContext.Current.Response.StatusCode = 403;
                     WriteErrMsg("<li>您的IP地址已被禁止访问！</li>");

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Web;
 using System.Web.Hosting;
 using System.Xml.Serialization;
 
@@ -24,34 +25,48 @@ namespace EvreTix.Components
             }
         }
 
+        private static SiteConfigInfo Current
+        {
+            get
+            {
+                SiteConfigInfo info = HttpContext.Current.Items[typeof(SiteConfigInfo)] as SiteConfigInfo;
+                if (info == null)
+                {
+                    info = ConfigInfo();
+                    HttpContext.Current.Items[typeof(SiteConfigInfo)] = info;
+                }
+                return info;
+            }
+        }
+
         public static BbsCode BbsCode
         {
-            get { return ConfigInfo().BbsCode; }
+            get { return Current.BbsCode; }
         }
 
         public static BbsBasicSettingsConfig BbsBasicSettingsConfig
         {
-            get { return ConfigInfo().BbsBasicSettingsConfig; }
+            get { return Current.BbsBasicSettingsConfig; }
         }
 
         public static BbsUploadSetting BbsUploadSetting
         {
-            get { return ConfigInfo().BbsUploadSetting; }
+            get { return Current.BbsUploadSetting; }
         }
 
         public static BbsAdvancedSet BbsAdvancedSet
         {
-            get { return ConfigInfo().BbsAdvancedSet; }
+            get { return Current.BbsAdvancedSet; }
         }
 
         public static BbsFilterSetConfig BbsFilterSetConfig
         {
-            get { return ConfigInfo().BbsFilterSetConfig; }
+            get { return Current.BbsFilterSetConfig; }
         }
 
         public static BbsForumSettings BbsForumSettings
         {
-            get { return ConfigInfo().BbsForumSettings; }
+            get { return Current.BbsForumSettings; }
         }
     }
 }
