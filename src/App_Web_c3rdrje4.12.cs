@@ -93,7 +93,7 @@ public class manage_BBS_UpdatePWd : global::System.Web.UI.Page, global::System.W
         muser = user.GetSelect(userID);
         muser.UserPassword = NewPassword1.Text.ToString();
         if (NewPassword1.Text != NewPassword2.Text) {
-            this.Page.RegisterStartupScript("a", "<script>alert('两次密码输入有误，请重新输入！');location.href='UpdatePWd.aspx';</script>");
+            this.Page.RegisterStartupScript("a", "<script>alert('两次密码输入有误，请重新输入！');location.href='UpdatePWd.aspx?UserID=" + userID + "';</script>");
             TxtClear();
             return;
         }

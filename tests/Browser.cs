@@ -114,6 +114,14 @@ namespace EvreTix.Tests
             return Read(client.PostAsync(new Uri(page.Url, action), new FormUrlEncodedContent(pairs)).Result);
         }
 
+        // Opens the address that the page's script sends the browser to.
+        public Page FollowScript(Page page)
+        {
+            Match target = Regex.Match(page.Html, "location\\.href='([^']*)'");
+            Xunit.Assert.True(target.Success, "the page's script sends the browser nowhere");
+            return Get(new Uri(page.Url, target.Groups[1].Value).ToString());
+        }
+
         // A postback raised by a control's script (AutoPostBack lists, link buttons).
         public Page PostBack(Page page, string target, Dictionary<string, string> typed = null)
         {

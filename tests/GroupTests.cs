@@ -66,8 +66,9 @@ namespace EvreTix.Tests
             Assert.Equal("/Manage/BBS/ApplyManage.aspx?GroupID=1", forums.Url.PathAndQuery);
             Assert.Contains("攻略心得", forums.Html);
             Assert.DoesNotContain("龙腾公会", forums.Html);
-            Assert.Contains("删除成功", browser.Post(forums, forums.ButtonIn("攻略心得", "删除")).Html);
-            Page again = browser.Get("/Manage/BBS/ApplyManage.aspx?GroupID=1");
+            Page deleted = browser.Post(forums, forums.ButtonIn("攻略心得", "删除"));
+            Assert.Contains("删除成功", deleted.Html);
+            Page again = browser.FollowScript(deleted);
             Assert.DoesNotContain("攻略心得", again.Html);
             Assert.Contains("新手指南", again.Html);
         }
@@ -83,8 +84,9 @@ namespace EvreTix.Tests
             Assert.Contains("龙腾公会", second.Html);
             Assert.DoesNotContain("新手指南", second.Html);
             Assert.Contains("新手指南", browser.Post(second, "btnSeach", new() { ["DropDownList1"] = "-1" }).Html);
-            Assert.Contains("删除成功", browser.Post(all, all.ButtonIn("凤舞公会", "删除")).Html);
-            Assert.DoesNotContain("凤舞公会", browser.Get("/Manage/BBS/ForumManage.aspx").Html);
+            Page deleted = browser.Post(all, all.ButtonIn("凤舞公会", "删除"));
+            Assert.Contains("删除成功", deleted.Html);
+            Assert.DoesNotContain("凤舞公会", browser.FollowScript(deleted).Html);
         }
 
         [Fact]

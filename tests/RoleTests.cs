@@ -63,26 +63,34 @@ namespace EvreTix.Tests
         }
 
         [Fact]
-        public void RolePermissionsAreSavedPerForum()
+        public void RolePermissionsAreSavedPerForumAndAnEmptyRowIsLeftAsItWas()
         {
             Browser browser = site.SignedIn();
             Page page = browser.Get("/Manage/BBS/RolePermissions.aspx?RoleID=4");
-            Assert.Contains("新手指南", page.Html);
             Dictionary<string, string> fields = page.Fields();
-            Assert.True(fields.ContainsKey(RowCheckBox(page, "新手指南", "chkpost")));
-            Assert.False(fields.ContainsKey(RowCheckBox(page, "新手指南", "chkedit")));
+            Assert.True(fields.ContainsKey(RowCheckBox(page, "攻略心得", "chkpost")));
+            Assert.False(fields.ContainsKey(RowCheckBox(page, "攻略心得", "chkedit")));
             Assert.False(fields.ContainsKey(RowCheckBox(page, "龙腾公会", "chkmang")));
-            Assert.Contains("更新成功", browser.Post(page, "Button3", new()
+            Dictionary<string, string> typed = new()
             {
-                [RowCheckBox(page, "新手指南", "chkpost")] = null,
-                [RowCheckBox(page, "新手指南", "chkedit")] = "on",
+                [RowCheckBox(page, "攻略心得", "chkpost")] = null,
+                [RowCheckBox(page, "攻略心得", "chkedit")] = "on",
                 [RowCheckBox(page, "龙腾公会", "chkmang")] = "on",
                 [RowCheckBox(page, "龙腾公会", "chkfu")] = null,
-            }).Html);
+            };
+            foreach (string id in new[] { "chkliu", "chkdu", "chkpost", "chkanswer", "chkedit", "chkdel", "chktou", "chkfa", "chkfu", "chkmang" })
+            {
+                typed[RowCheckBox(page, "新手指南", id)] = null;
+            }
+            Page saved = browser.Post(page, "Button3", typed);
+            Assert.Contains("更新成功", saved.Html);
+            Assert.DoesNotContain("更新失败", saved.Html);
+            Assert.Equal("/Manage/BBS/AllRoles.aspx", browser.FollowScript(saved).Url.AbsolutePath);
             Page again = browser.Get("/Manage/BBS/RolePermissions.aspx?RoleID=4");
             fields = again.Fields();
-            Assert.False(fields.ContainsKey(RowCheckBox(again, "新手指南", "chkpost")));
-            Assert.True(fields.ContainsKey(RowCheckBox(again, "新手指南", "chkedit")));
+            Assert.True(fields.ContainsKey(RowCheckBox(again, "新手指南", "chkpost")));
+            Assert.False(fields.ContainsKey(RowCheckBox(again, "攻略心得", "chkpost")));
+            Assert.True(fields.ContainsKey(RowCheckBox(again, "攻略心得", "chkedit")));
             Assert.True(fields.ContainsKey(RowCheckBox(again, "龙腾公会", "chkmang")));
             Assert.False(fields.ContainsKey(RowCheckBox(again, "龙腾公会", "chkfu")));
             Assert.True(fields.ContainsKey(RowCheckBox(again, "龙腾公会", "chkliu")));

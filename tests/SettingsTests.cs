@@ -21,7 +21,7 @@ namespace EvreTix.Tests
         [InlineData("UploadSetting.aspx", "Button2", "上传设置保存成功", "TxtHeadFileSize=100>200|AnnexSaveMode=0>2|TxtWatermarkText=EvreTix>水印|WatermarkTextBold=0>1")]
         [InlineData("AdvancedSettings.aspx", "SaveSet", "注册用户协议保存成功", "TxtUserAgreement=欢迎加入本论坛，请遵守国家法律法规。><p>请文明发言</p>")]
         [InlineData("Bbshtml.aspx", "SaveSet", "HTML代码设置成功", "TxtPageTopBody=><div class=\"top\">欢迎</div>|TxtBottomPage=><script>var a = 1;</script>")]
-        [InlineData("FilterSet.aspx", "Button2", "过滤设置保存成功", "TxtProhibitCharacters=>@#$|TxtSensitiveWord=>外挂\n私服")]
+        [InlineData("FilterSet.aspx", "Button2", "过滤设置保存成功", "TxtProhibitCharacters=>@#$\n<script|TxtSensitiveWord=>外挂\n私服")]
         [InlineData("ForumSettings.aspx", "Button2", "论坛设置保存成功", "EnableRSS=1>0|DefaultMode=Tree>Flat|TxtThemePage=20>30|TxtReTieLimit=10000>500")]
         public void SettingsAreSavedAndShownAgain(string page, string button, string message, string changes)
         {

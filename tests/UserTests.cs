@@ -112,8 +112,10 @@ namespace EvreTix.Tests
         {
             Browser browser = site.SignedIn();
             Page form = browser.Get("/Manage/BBS/UpdatePWd.aspx?UserID=3");
-            Assert.Contains("两次密码输入有误", browser.Post(form, "Button1", new() { ["NewPassword1"] = "abc123", ["NewPassword2"] = "abc124" }).Html);
-            Assert.Contains("密码修改成功", browser.Post(form, "Button1", new() { ["NewPassword1"] = "abc123", ["NewPassword2"] = "abc123" }).Html);
+            Page mismatch = browser.Post(form, "Button1", new() { ["NewPassword1"] = "abc123", ["NewPassword2"] = "abc124" });
+            Assert.Contains("两次密码输入有误", mismatch.Html);
+            Page retry = browser.FollowScript(mismatch);
+            Assert.Contains("密码修改成功", browser.Post(retry, "Button1", new() { ["NewPassword1"] = "abc123", ["NewPassword2"] = "abc123" }).Html);
         }
 
         [Fact]

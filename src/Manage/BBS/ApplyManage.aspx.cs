@@ -45,11 +45,11 @@ public partial class manage_BBS_ApplyManage : System.Web.UI.Page
             bool result = forums.DeleteByGroupID(num);
             if (result)
             {
-                this.Page.RegisterStartupScript("a", "<script>alert('删除成功！');location.href('ForumManage.aspx');</script>");
+                this.Page.RegisterStartupScript("a", "<script>alert('删除成功！');location.href='ForumManage.aspx';</script>");
             }
             else
             {
-                this.Page.RegisterStartupScript("aa", "<script>alert('删除失败！');location.href('ForumManage.aspx');</script>");
+                this.Page.RegisterStartupScript("aa", "<script>alert('删除失败！');location.href='ForumManage.aspx';</script>");
             }
         }
     }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="manage_BBS_FilterSet" %>
+<%@ Page Language="C#" Inherits="manage_BBS_FilterSet" ValidateRequest="false" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

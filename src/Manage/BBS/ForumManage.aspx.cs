@@ -60,11 +60,11 @@ public partial class manage_BBS_ForumManage : System.Web.UI.Page
             bool result = bforums.DeleteByGroupID(fid);
             if (result)
             {
-                this.Page.RegisterStartupScript("script", "<script>alert('删除成功！');location.href('ForumManage.aspx');</script>");
+                this.Page.RegisterStartupScript("script", "<script>alert('删除成功！');location.href='ForumManage.aspx';</script>");
             }
             else
             {
-                this.Page.RegisterStartupScript("script", "<script>alert('删除失败！');location.href('ForumManage.aspx');</script>");
+                this.Page.RegisterStartupScript("script", "<script>alert('删除失败！');location.href='ForumManage.aspx';</script>");
             }
         }
     }

@@ -129,15 +129,15 @@ public partial class manage_BBS_RolePermissions : System.Web.UI.Page
                     forum.PermissionManage = 0;
                 }
 
-            }
             bool ss = bForum.GetUpdateByID(forum);
             if (ss)
             {
-                this.Page.RegisterStartupScript("a", "<script>alert('更新成功！');location.href('AllRoles.aspx');</script>");
+                this.Page.RegisterStartupScript("a", "<script>alert('更新成功！');location.href='AllRoles.aspx';</script>");
             }
             else
             {
-                this.Page.RegisterStartupScript("aa", "<script>alert('更新失败！');location.href('AllRoles.aspx');</script>");
+                this.Page.RegisterStartupScript("aa", "<script>alert('更新失败！');location.href='AllRoles.aspx';</script>");
+            }
             }
 
         }
