@@ -142,12 +142,10 @@ public class manage_BBS_ViewRol : global::System.Web.UI.Page, global::System.Web
         roleInfo.RoleID = roleID;
         bool updated = roles.GetUpdate(roleInfo);
         if (updated) {
-            this.Page.RegisterStartupScript("aa", "<script>alert('修改成功！');</script>");
-            Response.Redirect("AllRoles.aspx");
+            this.Page.RegisterStartupScript("aa", "<script>alert('修改成功！');location.href='AllRoles.aspx';</script>");
             return;
         }
-        this.Page.RegisterStartupScript("aa", "<script>alert('修改失败！');</script>");
-        Response.Redirect("AllRoles.aspx");
+        this.Page.RegisterStartupScript("aa", "<script>alert('修改失败！');location.href='AllRoles.aspx';</script>");
     }
     
     protected void Button3_Click(object sender, EventArgs e) {

@@ -184,11 +184,12 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
         if (Request.QueryString["type"] != null) {
             this.ViewState["type"] = Request.QueryString["type"];
         }
+        if (!admin.ChkPermissions("AddGroup")) {
+            EvreTix.Common.function.WriteErrMsg("你没有权限进行此项操作");
+        }
         if (!this.Page.IsPostBack) {
-            if (!admin.ChkPermissions("AddGroup")) {
-                EvreTix.Common.function.WriteErrMsg("你没有权限进行此项操作");
-            }
             meun = this.ViewState["menu"] + "";
+            type = this.ViewState["type"] + "";
             if (!IsPostBack) {
                 if (meun == "edit") {
                     GroupID = EvreTix.Common.DataConverter.CLng(Request.QueryString["GroupID"].ToString());
@@ -251,7 +252,7 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
             gh = bgh.GetGameGhByUserId(userinfo.UserID);
             groupInfo.GID = gh.Gid;
             string css = txtCss.Text;
-            string remarks = "<GuildXML><GuildCss>" + css + "</GuildCss><GuildState></GuildState></GuildXML>";
+            string remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(css) + "</GuildCss><GuildState></GuildState></GuildXML>";
             groupInfo.Remarks = remarks;
             if (bbsg.GetInsert(groupInfo) != 0) {
                 Response.Write("<script language=javascript>alert('添加失败!');</script>");
@@ -263,7 +264,7 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
         } else {
             Response.Redirect("ManageGroups.aspx");
         }
-        if (type == "add") {
+        if (type == "add" && meun != "add") {
             EvreTix.Model.M_BBS_Groups newGroup = new EvreTix.Model.M_BBS_Groups();
             newGroup.GroupID = EvreTix.Common.DataConverter.CLng(HdnGroupID.Value);
             newGroup.GroupName = TxtGroupName.Text;
@@ -276,7 +277,7 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
             gh = bgh.GetGameGhByUserId(userinfo.UserID);
             newGroup.GID = gh.Gid;
             string newCss = txtCss.Text;
-            string newRemarks = "<GuildXML><GuildCss>" + newCss + "</GuildCss><GuildState></GuildState></GuildXML>";
+            string newRemarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(newCss) + "</GuildCss><GuildState></GuildState></GuildXML>";
             newGroup.Remarks = newRemarks;
             if (bbsg.GetInsert(newGroup) != 0) {
                 Response.Write("<script language=javascript>alert('添加失败!');</script>");
@@ -296,7 +297,7 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
         groupInfo.Moderated = TxtModerated.Text;
         groupInfo.GroupDescription = TxtDescription.Text;
         string css = txtCss.Text;
-        string remarks = "<GuildXML><GuildCss>" + css + "</GuildCss><GuildState></GuildState></GuildXML>";
+        string remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(css) + "</GuildCss><GuildState></GuildState></GuildXML>";
         groupInfo.Remarks = remarks;
         groupInfo.GroupID = groupID;
         bool updated = groupBll.GetUpdate(groupInfo);

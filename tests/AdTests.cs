@@ -39,6 +39,12 @@ namespace EvreTix.Tests
             Page list = browser.Get("/Manage/BBS/Advmanage.aspx");
             Assert.Matches("<td>横幅甲</td><td>页头横幅</td><td>图片</td><td>是</td>", list.Html);
             Assert.Matches("<td>帖间乙</td><td>帖间广告</td><td>文字</td><td>是</td>", list.Html);
+            Page edit = browser.Post(list, list.ButtonIn("帖间乙", "编辑"));
+            Assert.Equal(new[] { "帖间乙", "2", "", "" }, new[] { edit.Field("TextBox1"), edit.Field("DDListType"), edit.Field("TextBox5"), edit.Field("TextBox6") });
+            Assert.Contains("修改成功", browser.Post(edit, "BtnCommit", new() { ["TextBox1"] = "帖间丙" }).Html);
+            list = browser.Get("/Manage/BBS/Advmanage.aspx");
+            Assert.Contains("<td>帖间丙</td><td>帖间广告</td><td>文字</td><td>是</td>", list.Html);
+            Assert.DoesNotContain("帖间乙", list.Html);
         }
 
         [Fact]
@@ -59,6 +65,7 @@ namespace EvreTix.Tests
             Assert.Contains("分页二", second.Html);
             Assert.DoesNotContain("分页三", second.Html);
             Assert.Equal("2", second.Field("DropDownList1"));
+            Assert.Contains("<span id=\"Nowpage\">1</span>/<span id=\"PageSize\">1</span>", browser.PostBack(second, "txtPage", new() { ["txtPage"] = "10" }).Html);
             Assert.DoesNotContain("分页二", browser.Post(second, second.ButtonIn("分页二", "删除")).Html);
 
             list = browser.Get("/Manage/BBS/Advmanage.aspx");
@@ -80,14 +87,17 @@ namespace EvreTix.Tests
             string row = Regex.Matches(added.Html, "name=\"(GridView1\\$ctl\\d+\\$)TextBox1\"").Last().Groups[1].Value;
             string first = Regex.Match(added.Html, "name=\"(GridView1\\$ctl\\d+\\$)TextBox1\"").Groups[1].Value;
             Assert.Equal("", added.Field(row + "TextBox1"));
-            Page saved = browser.Post(added, "commit", new() { [first + "TextBox1"] = "游戏官方网站", [row + "TextBox5"] = "9", [row + "TextBox1"] = "攻略站", [row + "TextBox2"] = "http://gl.example.com/", [row + "TextBox3"] = "攻略大全" });
+            Page saved = browser.Post(added, "commit", new() { [first + "TextBox1"] = "游戏官方网站", [first + "TextBox5"] = "", [row + "TextBox5"] = "9", [row + "TextBox1"] = "攻略站", [row + "TextBox2"] = "http://gl.example.com/", [row + "TextBox3"] = "攻略大全" });
             Assert.Contains("全部更新成功", saved.Html);
             Page again = browser.Get("/Manage/BBS/LinkFriend.aspx");
             var names = again.Fields().Where(f => f.Key.EndsWith("$TextBox1")).Select(f => f.Value).ToList();
             Assert.Equal(new[] { "游戏官方网站", "玩家社区", "攻略站" }, names);
             Assert.Contains("value=\"http://gl.example.com/\"", again.Html);
-            Page deleted = browser.Post(again, "btnDeleteAll", new() { [CheckBoxIn(again, "攻略站")] = "on" });
+            Page single = browser.PostBack(again, "txtPage", new() { ["txtPage"] = "1" });
+            Page last = browser.PostBack(single, "DropDownList1", new() { ["DropDownList1"] = "3" });
+            Page deleted = browser.Post(last, "btnDeleteAll", new() { [CheckBoxIn(last, "攻略站")] = "on" });
             Assert.Contains("删除完毕", deleted.Html);
+            Assert.Contains("<span id=\"Nowpage\">2</span>", deleted.Html);
             Assert.DoesNotContain("攻略站", browser.Get("/Manage/BBS/LinkFriend.aspx").Html);
         }
     }

@@ -99,11 +99,24 @@ namespace EvreTix.Tests
         }
 
         [Fact]
+        public void AddGroupWithTypeAddInsertsOnce()
+        {
+            Browser browser = site.SignedIn();
+            Page form = browser.Get("/Manage/BBS/AddGroup.aspx?menu=add&type=add");
+            Assert.Contains("添加成功", browser.Post(form, "EBtnSubmit", new() { ["TxtGroupName"] = "单次添加组", ["txtGuildID"] = "zhangsan" }).Html);
+            Assert.Single(Regex.Matches(browser.Get("/Manage/BBS/ManageGroups.aspx").Html, "<td>单次添加组</td>"));
+        }
+
+        [Fact]
         public void AddGroupRefusesAnAdminWithoutPermission()
         {
-            Page page = site.SignedIn("editor", "editor888").Get("/Manage/BBS/AddGroup.aspx?menu=add");
+            Browser editor = site.SignedIn("editor", "editor888");
+            Page page = editor.Get("/Manage/BBS/AddGroup.aspx?menu=add");
             Assert.Contains("你没有权限进行此项操作", page.Html);
             Assert.Null(page.Field("TxtGroupName"));
+            Page form = site.SignedIn().Get("/Manage/BBS/AddGroup.aspx?menu=add");
+            Assert.Contains("你没有权限进行此项操作", editor.Post(form, "EBtnSubmit", new() { ["TxtGroupName"] = "越权组", ["txtGuildID"] = "zhangsan" }).Html);
+            Assert.DoesNotContain("越权组", site.SignedIn().Get("/Manage/BBS/ManageGroups.aspx").Html);
         }
     }
 }

@@ -42,7 +42,9 @@ namespace EvreTix.Tests
             Browser browser = site.SignedIn();
             Page form = browser.Get("/Manage/BBS/ViewRol.aspx?RoleID=5");
             Assert.Equal("VIP会员", form.Field("TextBox1"));
-            Page roles = browser.Post(form, "Button4", new() { ["TextBox1"] = "钻石会员", ["TextBox2"] = "高级付费会员", ["TextBox3"] = "5000", ["TextBox4"] = "1500" });
+            Page saved = browser.Post(form, "Button4", new() { ["TextBox1"] = "钻石会员", ["TextBox2"] = "高级付费会员", ["TextBox3"] = "5000", ["TextBox4"] = "1500" });
+            Assert.Contains("修改成功", saved.Html);
+            Page roles = browser.FollowScript(saved);
             Assert.Equal("/Manage/BBS/AllRoles.aspx", roles.Url.AbsolutePath);
             Assert.Contains("<td>5</td><td>钻石会员</td><td>高级付费会员</td>", roles.Html);
             Page again = browser.Get("/Manage/BBS/ViewRol.aspx?RoleID=5");

@@ -38,7 +38,7 @@ namespace EvreTix.Common
         {
             HttpResponse response = HttpContext.Current.Response;
             response.Clear();
-            response.Write("<script>alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');location.href='" + HttpUtility.JavaScriptStringEncode(url) + "';</script>");
+            response.Write("<meta charset=\"utf-8\" /><script>alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');location.href='" + HttpUtility.JavaScriptStringEncode(url) + "';</script>");
             response.End();
         }
 

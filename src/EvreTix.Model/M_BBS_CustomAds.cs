@@ -4,6 +4,7 @@ namespace EvreTix.Model
 {
     public class M_BBS_CustomAds
     {
+        public int AdsID { get; set; }
         public int TypeID { get; set; }
         public int StyleID { get; set; }
         public string Title { get; set; } = "";

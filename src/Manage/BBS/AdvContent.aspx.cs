@@ -29,6 +29,21 @@ public partial class manage_BBS_AdvContent : System.Web.UI.Page
             AdvRangeBind(dt1);
             DataTable dt2 = bbas.Select_All();
             StyleBind(dt2);
+            if (Request.QueryString["AdsID"] != null)
+            {
+                mbc = bbc.GetByID(EvreTix.Common.DataConverter.CLng(Request.QueryString["AdsID"]));
+                TextBox1.Text = mbc.Title;
+                DDListType.SelectedValue = mbc.TypeID.ToString();
+                DDListStyle.SelectedValue = mbc.StyleID.ToString();
+                foreach (ListItem li in LBxRange.Items)
+                {
+                    li.Selected = Array.IndexOf(mbc.RunningRangeIDs.Split(','), li.Value) >= 0;
+                }
+                TextBox5.Text = mbc.BeginTime == DateTime.MinValue ? "" : mbc.BeginTime.ToString("yyyy-MM-dd HH:mm:ss");
+                TextBox6.Text = mbc.EndTime.Year == DateTime.MaxValue.Year ? "" : mbc.EndTime.ToString("yyyy-MM-dd HH:mm:ss");
+                TextBox2.Text = mbc.HtmlString;
+                RadioButtonList1.SelectedValue = mbc.Location.ToString();
+            }
         }
     }
     /// <summary>
@@ -108,7 +123,7 @@ public partial class manage_BBS_AdvContent : System.Web.UI.Page
         }
         else
         {
-            mbc.BeginTime = DateTime.MaxValue;
+            mbc.BeginTime = DateTime.MinValue;
         }
         if (!string.IsNullOrEmpty(TextBox6.Text))
         {
@@ -121,6 +136,12 @@ public partial class manage_BBS_AdvContent : System.Web.UI.Page
         mbc.RunningRangeIDs = range;
         mbc.HtmlString = TextBox2.Text.Trim();
         mbc.Location = EvreTix.Common.DataConverter.CLng(RadioButtonList1.SelectedValue);
+        if (Request.QueryString["AdsID"] != null)
+        {
+            mbc.AdsID = EvreTix.Common.DataConverter.CLng(Request.QueryString["AdsID"]);
+            bbc.GetUpdate(mbc);
+            EvreTix.Common.function.JsAlert("修改成功！", "Advmanage.aspx");
+        }
         bbc.GetInsert(mbc);
         EvreTix.Common.function.JsAlert("添加成功！", "Advmanage.aspx");
     }

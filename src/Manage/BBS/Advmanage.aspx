@@ -18,7 +18,7 @@
             <asp:TemplateField HeaderText="广告类别"><ItemTemplate><%# GetAdvType(Eval("TypeID").ToString()) %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="广告风格"><ItemTemplate><%# GetAdvStyle(Eval("StyleID").ToString()) %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="是否使用"><ItemTemplate><%# GetBool(Eval("IsUse").ToString()) %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="操作"><ItemTemplate><asp:Button ID="BtnDel" runat="server" Text="删除" CommandName="Del" CommandArgument='<%# Eval("AdsID") %>' OnClientClick="return confirm('确定删除此广告吗？');" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="操作"><ItemTemplate><asp:Button ID="BtnEdit" runat="server" Text="编辑" CommandName="Edit" CommandArgument='<%# Eval("AdsID") %>' /> <asp:Button ID="BtnDel" runat="server" Text="删除" CommandName="Del" CommandArgument='<%# Eval("AdsID") %>' OnClientClick="return confirm('确定删除此广告吗？');" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:CheckBox ID="CheckSelectAll" runat="server" Text="全选" AutoPostBack="true" OnCheckedChanged="cbAll_CheckedChanged" />

@@ -55,17 +55,18 @@ public partial class manage_BBS_Advmanage : System.Web.UI.Page
         GridView1.DataSource = dt;
         GridView1.DataKeyNames = new string[] { "AdsID" };
         GridView1.DataBind();
-        if (Request.QueryString["txtPage"] != null && Request.QueryString["txtPage"] != "")
+        if (EvreTix.Common.DataConverter.CLng(Request.QueryString["txtPage"]) > 0)
         {
-            GridView1.PageSize = Convert.ToInt32(Request.QueryString["txtPage"]);
+            GridView1.PageSize = EvreTix.Common.DataConverter.CLng(Request.QueryString["txtPage"]);
         }
-        if (Request.Form["txtPage"] != null && Request.Form["txtPage"] != "")
+        if (EvreTix.Common.DataConverter.CLng(Request.Form["txtPage"]) > 0)
         {//post提交取出从text中取出
-            GridView1.PageSize = Convert.ToInt32(Request.Form["txtPage"]);
+            GridView1.PageSize = EvreTix.Common.DataConverter.CLng(Request.Form["txtPage"]);
         }
 
         GridView1.PageIndex = lasttxt - 1;
         GridView1.DataBind();      //然后重新绑定数据
+        lasttxt = GridView1.PageIndex + 1;
         Allnum.Text = dt.Rows.Count.ToString();
 
         int alls = GridView1.PageCount;         //总的页数为gridview分出的总页数

@@ -53,18 +53,19 @@ public partial class manage_BBS_LinkFriend : System.Web.UI.Page
         GridView1.DataKeyNames = new string[] { "LinkID" };
         GridView1.DataBind();
         GridView1.DataSource = dt;
-        if (Request.QueryString["txtPage"] != null && Request.QueryString["txtPage"] != "")
+        if (EvreTix.Common.DataConverter.CLng(Request.QueryString["txtPage"]) > 0)
         {
-            GridView1.PageSize = Convert.ToInt32(Request.QueryString["txtPage"]);
+            GridView1.PageSize = EvreTix.Common.DataConverter.CLng(Request.QueryString["txtPage"]);
 
         }
-        if (Request.Form["txtPage"] != null && Request.Form["txtPage"] != "")
+        if (EvreTix.Common.DataConverter.CLng(Request.Form["txtPage"]) > 0)
         {
-            GridView1.PageSize = Convert.ToInt32(Request.Form["txtPage"]);
+            GridView1.PageSize = EvreTix.Common.DataConverter.CLng(Request.Form["txtPage"]);
 
         }
         GridView1.PageIndex = currentpage - 1;
         GridView1.DataBind();
+        currentpage = GridView1.PageIndex + 1;
         Allnum.Text = dt.Rows.Count.ToString();
         int TotalPageCount; // Number of pages
         int CurrentPage; // The page currently being viewed
@@ -180,7 +181,7 @@ public partial class manage_BBS_LinkFriend : System.Web.UI.Page
             mblk.Intro = ((TextBox)row.FindControl("TextBox3")).Text.Trim();
             if (((HiddenField)row.FindControl("hidField")).Value != null && ((HiddenField)row.FindControl("hidField")).Value != "")
             {
-                mblk.SortOrder = Convert.ToInt32(((TextBox)row.FindControl("TextBox5")).Text.Trim());
+                mblk.SortOrder = EvreTix.Common.DataConverter.CLng(((TextBox)row.FindControl("TextBox5")).Text.Trim());
                 mblk.LinkID = Convert.ToInt32(((HiddenField)row.FindControl("hidField")).Value.Trim());
                 bblk.GetUpdate(mblk);
             }
