@@ -190,22 +190,20 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
         if (!this.Page.IsPostBack) {
             meun = this.ViewState["menu"] + "";
             type = this.ViewState["type"] + "";
-            if (!IsPostBack) {
-                if (meun == "edit") {
-                    GroupID = EvreTix.Common.DataConverter.CLng(Request.QueryString["GroupID"].ToString());
-                    lblText.Text = "编辑论坛组";
-                    if (GroupID != 0) {
-                        EditBind();
-                    }
-                } else if (meun == "add") {
-                    lblText.Text = "新建论坛组";
-                } else if (meun == "sel") {
-                    lblText.Text = "查看论坛组信息";
+            if (meun == "edit") {
+                GroupID = EvreTix.Common.DataConverter.CLng(Request.QueryString["GroupID"].ToString());
+                lblText.Text = "编辑论坛组";
+                if (GroupID != 0) {
                     EditBind();
                 }
-                if (type == "add") {
-                    lblText.Text = "新建论坛组";
-                }
+            } else if (meun == "add") {
+                lblText.Text = "新建论坛组";
+            } else if (meun == "sel") {
+                lblText.Text = "查看论坛组信息";
+                EditBind();
+            }
+            if (type == "add") {
+                lblText.Text = "新建论坛组";
             }
         }
     }
@@ -220,19 +218,16 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
         TxtDescription.Text = groupInfo.GroupDescription;
         HdnGroupID.Value = groupInfo.GroupID.ToString();
         HiddenField1.Value = "edit";
-        string remarks = groupInfo.Remarks.ToString();
         XmlDocument doc = new XmlDocument();
         doc.XmlResolver = null;
-        doc.LoadXml(remarks);
+        doc.LoadXml(groupInfo.Remarks);
         string css = "";
         XmlNodeList nodes = doc.SelectSingleNode("GuildXML").ChildNodes;
         for (int i = 0; i < nodes.Count; i++) {
             css = nodes.Item(0).InnerText;
-            string state = nodes.Item(1).InnerText;
         }
         txtCss.Text = css;
-        int gid = groupInfo.GID;
-        gh = bgh.GetGameGhById(gid);
+        gh = bgh.GetGameGhById(groupInfo.GID);
         txtGuildID.Text = gh.Gname;
     }
     
@@ -247,13 +242,10 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
             groupInfo.ForumColumns = EvreTix.Common.DataConverter.CLng(TxtForumColumns.Text);
             groupInfo.Moderated = TxtModerated.Text;
             groupInfo.GroupDescription = TxtDescription.Text;
-            string userName = txtGuildID.Text;
-            userinfo = buser.GetUserIDByUserName(userName);
+            userinfo = buser.GetUserIDByUserName(txtGuildID.Text);
             gh = bgh.GetGameGhByUserId(userinfo.UserID);
             groupInfo.GID = gh.Gid;
-            string css = txtCss.Text;
-            string remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(css) + "</GuildCss><GuildState></GuildState></GuildXML>";
-            groupInfo.Remarks = remarks;
+            groupInfo.Remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(txtCss.Text) + "</GuildCss><GuildState></GuildState></GuildXML>";
             if (bbsg.GetInsert(groupInfo) != 0) {
                 Response.Write("<script language=javascript>alert('添加失败!');</script>");
             } else {
@@ -272,13 +264,10 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
             newGroup.ForumColumns = EvreTix.Common.DataConverter.CLng(TxtForumColumns.Text);
             newGroup.Moderated = TxtModerated.Text;
             newGroup.GroupDescription = TxtDescription.Text;
-            string ownerName = txtGuildID.Text;
-            userinfo = buser.GetUserIDByUserName(ownerName);
+            userinfo = buser.GetUserIDByUserName(txtGuildID.Text);
             gh = bgh.GetGameGhByUserId(userinfo.UserID);
             newGroup.GID = gh.Gid;
-            string newCss = txtCss.Text;
-            string newRemarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(newCss) + "</GuildCss><GuildState></GuildState></GuildXML>";
-            newGroup.Remarks = newRemarks;
+            newGroup.Remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(txtCss.Text) + "</GuildCss><GuildState></GuildState></GuildXML>";
             if (bbsg.GetInsert(newGroup) != 0) {
                 Response.Write("<script language=javascript>alert('添加失败!');</script>");
                 return;
@@ -296,9 +285,7 @@ public class manage_BBS_AddGroup : global::System.Web.UI.Page, global::System.We
         groupInfo.ForumColumns = EvreTix.Common.DataConverter.CLng(TxtForumColumns.Text);
         groupInfo.Moderated = TxtModerated.Text;
         groupInfo.GroupDescription = TxtDescription.Text;
-        string css = txtCss.Text;
-        string remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(css) + "</GuildCss><GuildState></GuildState></GuildXML>";
-        groupInfo.Remarks = remarks;
+        groupInfo.Remarks = "<GuildXML><GuildCss>" + System.Security.SecurityElement.Escape(txtCss.Text) + "</GuildCss><GuildState></GuildState></GuildXML>";
         groupInfo.GroupID = groupID;
         bool updated = groupBll.GetUpdate(groupInfo);
         if (updated) {

@@ -105,11 +105,11 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
     protected void Egv_RowCommand(object sender, GridViewCommandEventArgs e)
     {
         int h = Convert.ToInt32(e.CommandArgument.ToString());
-        if (e.CommandName.ToString() == "ModifyAdmin")
+        if (e.CommandName == "ModifyAdmin")
         {
             Response.Redirect("UserEdit.aspx?type=edit&UserID=" + h);
         }
-        else if (e.CommandName.ToString() == "DeleteAdmin")
+        else if (e.CommandName == "DeleteAdmin")
         {
             bool s = buser.DeleteByGroupID(h);
             if (s)
@@ -121,7 +121,7 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
                 Page.RegisterStartupScript("a", "<script>alert('删除失败！');location.href='AdminUser.aspx';</script>");
             }
         }
-        else if (e.CommandName.ToString() == "SelAdmin")
+        else if (e.CommandName == "SelAdmin")
         {
             Response.Redirect("UserEdit.aspx?type=sel&UserID=" + h);
         }

@@ -32,15 +32,15 @@ public partial class manage_BBS_ApplyManage : System.Web.UI.Page
     protected void Egv_RowCommand(object sender, GridViewCommandEventArgs e)
     {
         int num = Convert.ToInt32(e.CommandArgument.ToString());
-        if (e.CommandName.ToString() == "edit")
+        if (e.CommandName == "edit")
         {
             Response.Redirect("ForumAdd.aspx?meun=edit&ForumsID=" + num);
         }
-        else if (e.CommandName.ToString() == "sel")
+        else if (e.CommandName == "sel")
         {
             Response.Redirect("ForumAdd.aspx?meun=sel&ForumsID=" + num);
         }
-        else if (e.CommandName.ToString() == "del")
+        else if (e.CommandName == "del")
         {
             bool result = forums.DeleteByGroupID(num);
             if (result)

@@ -47,15 +47,15 @@ public partial class manage_BBS_ForumManage : System.Web.UI.Page
     protected void Egv_RowCommand(object sender, GridViewCommandEventArgs e)
     {
         int fid = Convert.ToInt32(e.CommandArgument.ToString());
-        if (e.CommandName.ToString() == "edit")
+        if (e.CommandName == "edit")
         {
             Response.Redirect("ForumAdd.aspx?menu=edit&ForumID=" + fid);
         }
-        else if (e.CommandName.ToString() == "sel")
+        else if (e.CommandName == "sel")
         {
             Response.Redirect("ForumAdd.aspx?menu=sel&ForumID=" + fid);
         }
-        else if (e.CommandName.ToString() == "del")
+        else if (e.CommandName == "del")
         {
             bool result = bforums.DeleteByGroupID(fid);
             if (result)

@@ -96,15 +96,15 @@ public partial class manage_BBS_ManageGroups : System.Web.UI.Page
     protected void Repeater1_ItemCommand(object source, RepeaterCommandEventArgs e)
     {
         Int32 GroupID = Convert.ToInt32(e.CommandArgument.ToString());
-        if (e.CommandName.ToString() == "edit")
+        if (e.CommandName == "edit")
         {
       
             Response.Redirect("AddGroup.aspx?menu=edit&GroupID="+GroupID);
-        }else if (e.CommandName.ToString() == "manage")
+        }else if (e.CommandName == "manage")
         {
             Response.Redirect("ApplyManage.aspx?GroupID=" + GroupID);
         }
-        else if (e.CommandName.ToString() == "del")
+        else if (e.CommandName == "del")
          {
              bool ss = bbsg.DeleteByGroupID(GroupID);
             if (ss)

@@ -91,7 +91,7 @@ public class manage_BBS_UpdatePWd : global::System.Web.UI.Page, global::System.W
     protected void Button1_Click(object sender, EventArgs e) {
         int userID = Convert.ToInt32(Request.QueryString["UserID"].ToString());
         muser = user.GetSelect(userID);
-        muser.UserPassword = NewPassword1.Text.ToString();
+        muser.UserPassword = NewPassword1.Text;
         if (NewPassword1.Text != NewPassword2.Text) {
             this.Page.RegisterStartupScript("a", "<script>alert('两次密码输入有误，请重新输入！');location.href='UpdatePWd.aspx?UserID=" + userID + "';</script>");
             TxtClear();

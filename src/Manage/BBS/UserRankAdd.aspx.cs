@@ -91,9 +91,9 @@ public partial class manage_BBS_UserRankAdd : System.Web.UI.Page
             EvreTix.Model.M_BBS_Ranks modelRank = new EvreTix.Model.M_BBS_Ranks();
             EvreTix.BLL.B_BBS_Ranks bllRank = new EvreTix.BLL.B_BBS_Ranks();
 
-            modelRank.RoleID = Convert.ToInt32(DropDownList1.SelectedValue.ToString());
-            modelRank.PostingCountMin = Convert.ToInt32(PostingCountMin.Text.ToString());
-            modelRank.RankName = RankName.Text.ToString();
+            modelRank.RoleID = Convert.ToInt32(DropDownList1.SelectedValue);
+            modelRank.PostingCountMin = Convert.ToInt32(PostingCountMin.Text);
+            modelRank.RankName = RankName.Text;
             int result = bllRank.GetInsert(modelRank);
             if (result > 0)
             {
@@ -123,9 +123,9 @@ public partial class manage_BBS_UserRankAdd : System.Web.UI.Page
         EvreTix.Model.M_BBS_Ranks modelRank = new EvreTix.Model.M_BBS_Ranks();
         EvreTix.BLL.B_BBS_Ranks bllRank = new EvreTix.BLL.B_BBS_Ranks();
 
-        modelRank.RoleID = Convert.ToInt32(DropDownList1.SelectedValue.ToString());
-        modelRank.PostingCountMin = Convert.ToInt32(PostingCountMin.Text.ToString());
-        modelRank.RankName = RankName.Text.ToString();
+        modelRank.RoleID = Convert.ToInt32(DropDownList1.SelectedValue);
+        modelRank.PostingCountMin = Convert.ToInt32(PostingCountMin.Text);
+        modelRank.RankName = RankName.Text;
         modelRank.RankID = rankId;
         bool result = bllRank.GetUpdate(modelRank);
         if (result)

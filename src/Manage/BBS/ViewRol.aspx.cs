@@ -135,10 +135,10 @@ public class manage_BBS_ViewRol : global::System.Web.UI.Page, global::System.Web
     protected void Button4_Click(object sender, EventArgs e) {
         int roleID = Convert.ToInt32(Request.QueryString["RoleID"].ToString());
         EvreTix.Model.M_BBS_Roles roleInfo = new EvreTix.Model.M_BBS_Roles();
-        roleInfo.Name = TextBox1.Text.ToString();
-        roleInfo.Description = TextBox2.Text.ToString();
-        roleInfo.RoleMaxPostAttachmentsSize = Convert.ToInt32(TextBox3.Text.ToString());
-        roleInfo.RoleMaxFileSize = Convert.ToInt32(TextBox4.Text.ToString());
+        roleInfo.Name = TextBox1.Text;
+        roleInfo.Description = TextBox2.Text;
+        roleInfo.RoleMaxPostAttachmentsSize = Convert.ToInt32(TextBox3.Text);
+        roleInfo.RoleMaxFileSize = Convert.ToInt32(TextBox4.Text);
         roleInfo.RoleID = roleID;
         bool updated = roles.GetUpdate(roleInfo);
         if (updated) {

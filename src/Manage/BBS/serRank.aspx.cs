@@ -61,8 +61,7 @@ public class manage_BBS_serRank : global::System.Web.UI.Page, global::System.Web
         EvreTix.BLL.B_Admin admin = new EvreTix.BLL.B_Admin();
         admin.CheckIsLogin();
         if (!IsPostBack) {
-            DataTable roleTable = rll.Select_All();
-            RoleList.DataSource = roleTable;
+            RoleList.DataSource = rll.Select_All();
             RoleList.DataBind();
             RoleList.ItemDataBound += new RepeaterItemEventHandler(RoleList_ItemDataBound);
         }
@@ -81,20 +80,18 @@ public class manage_BBS_serRank : global::System.Web.UI.Page, global::System.Web
         Repeater rankRepeater = (Repeater)e.Item.FindControl("Repeater1");
         DataRowView row = (DataRowView)e.Item.DataItem;
         int roleID = EvreTix.Common.DataConverter.CLng(row["RoleID"]);
-        DataTable rankTable = rank.Select_RoleID(roleID);
-        rankRepeater.DataSource = rankTable;
+        rankRepeater.DataSource = rank.Select_RoleID(roleID);
         rankRepeater.DataBind();
     }
     
     protected void RoleList_ItemCommand(object source, RepeaterCommandEventArgs e) {
         int id = Convert.ToInt32(e.CommandArgument.ToString());
-        new EvreTix.Model.M_BBS_Ranks();
         EvreTix.BLL.B_BBS_Ranks ranks = new EvreTix.BLL.B_BBS_Ranks();
-        if (e.CommandName.ToString() == "edit") {
+        if (e.CommandName == "edit") {
             Response.Redirect("UserRankAdd.aspx?type=edit&RankID=" + id);
             return;
         }
-        if (e.CommandName.ToString() == "del") {
+        if (e.CommandName == "del") {
             bool deleted = ranks.DeleteByGroupID(id);
             if (deleted) {
                 this.Page.RegisterStartupScript("a", "<script>alert('删除成功！');location.href='serRank.aspx';</script>");
