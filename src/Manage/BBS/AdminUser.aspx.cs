@@ -104,14 +104,14 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
     }
     protected void Egv_RowCommand(object sender, GridViewCommandEventArgs e)
     {
-        int h = Convert.ToInt32(e.CommandArgument.ToString());
+        int userID = Convert.ToInt32(e.CommandArgument.ToString());
         if (e.CommandName == "ModifyAdmin")
         {
-            Response.Redirect("UserEdit.aspx?type=edit&UserID=" + h);
+            Response.Redirect("UserEdit.aspx?type=edit&UserID=" + userID);
         }
         else if (e.CommandName == "DeleteAdmin")
         {
-            bool s = buser.DeleteByGroupID(h);
+            bool s = buser.DeleteByGroupID(userID);
             if (s)
             {
                 Page.RegisterStartupScript("a", "<script>alert('删除成功！');location.href='AdminUser.aspx';</script>");
@@ -123,7 +123,7 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
         }
         else if (e.CommandName == "SelAdmin")
         {
-            Response.Redirect("UserEdit.aspx?type=sel&UserID=" + h);
+            Response.Redirect("UserEdit.aspx?type=sel&UserID=" + userID);
         }
     }
     /// <summary>
@@ -166,13 +166,13 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
     /// <summary>
     /// GridView控件分页
     /// </summary>
-    /// <param name="Cll">查询数据表</param>
-    public void Page_list(DataTable Cll)
+    /// <param name="dt">查询数据表</param>
+    public void Page_list(DataTable dt)
     {
         int CurrentPageInt;
         int lasttxt;
         int NextPage;
-        int DownPage;
+        int PreviousPage;
         int lastpage;
         if (Request.Form["DropDownList1"] != null)
         {
@@ -189,17 +189,16 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
         }
 
         PagedDataSource pds = new PagedDataSource();
-        pds.DataSource = Cll.DefaultView;
+        pds.DataSource = dt.DefaultView;
         pds.AllowPaging = true;    //是否分页
         pds.PageSize = 3;
         pds.CurrentPageIndex = lasttxt - 1; //当前页
         Egv.DataSource = pds;      //设置gridview数据源
         Egv.DataBind();           //绑定gridview
-        Allnum.Text = Cll.DefaultView.Count.ToString();
+        Allnum.Text = dt.DefaultView.Count.ToString();
 
         int alls = pds.PageCount;
-        int CurrentPage = pds.CurrentPageIndex;
-        DownPage = lasttxt - 1;
+        PreviousPage = lasttxt - 1;
         NextPage = lasttxt + 1;
         lastpage = alls;
         if (alls <= lasttxt)
@@ -211,9 +210,9 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
         {
             Downpage.Enabled = true;
         }
-        if (DownPage <= 0)
+        if (PreviousPage <= 0)
         {
-            DownPage = 0;
+            PreviousPage = 0;
             Nextpage.Enabled = false;
         }
         else
@@ -222,7 +221,7 @@ public partial class manage_BBS_AdminUser : System.Web.UI.Page
         }
 
         Toppage.Text = "<a href=?Currentpage=" + "0" + ">首页</a>";
-        Nextpage.Text = "<a href=?Currentpage=" + DownPage + ">上一页</a>";
+        Nextpage.Text = "<a href=?Currentpage=" + PreviousPage + ">上一页</a>";
         Downpage.Text = "<a href=?Currentpage=" + NextPage + ">下一页</a>";
         Endpage.Text = "<a href=?Currentpage=" + lastpage + ">尾页</a>";
         Nowpage.Text = lasttxt.ToString();

@@ -37,7 +37,7 @@ public partial class manage_BBS_Advmanage : System.Web.UI.Page
         int CurrentPageInt;
         int lasttxt;
         int NextPage;
-        int DownPage;
+        int PreviousPage;
         int lastpage;
         if (Request.Form["DropDownList1"] != null)
         {
@@ -70,8 +70,7 @@ public partial class manage_BBS_Advmanage : System.Web.UI.Page
         Allnum.Text = dt.Rows.Count.ToString();
 
         int alls = GridView1.PageCount;         //总的页数为gridview分出的总页数
-        int CurrentPage = GridView1.PageIndex;    //当前页的页数也用gridview的PageIndex属性获得
-        DownPage = lasttxt - 1;
+        PreviousPage = lasttxt - 1;
         NextPage = lasttxt + 1;
         lastpage = alls;
         if (alls <= lasttxt)
@@ -83,9 +82,9 @@ public partial class manage_BBS_Advmanage : System.Web.UI.Page
         {
             Downpage.Enabled = true;
         }
-        if (DownPage <= 0)
+        if (PreviousPage <= 0)
         {
-            DownPage = 0;
+            PreviousPage = 0;
             Nextpage.Enabled = false;
         }
         else
@@ -99,7 +98,7 @@ public partial class manage_BBS_Advmanage : System.Web.UI.Page
         Toppage.Text = "<a href=?txtPage=" + txtPage.Text + "&Currentpage=" + "0" + ">首页</a>";
         if (Nextpage.Enabled)
         {
-            Nextpage.Text = "<a href=?txtPage=" + this.txtPage.Text + "&Currentpage=" + DownPage + ">上一页</a>";
+            Nextpage.Text = "<a href=?txtPage=" + this.txtPage.Text + "&Currentpage=" + PreviousPage + ">上一页</a>";
         }
         else
         {
@@ -186,8 +185,8 @@ public partial class manage_BBS_Advmanage : System.Web.UI.Page
             cb = (CheckBox)(GridView1.Rows[i].FindControl("chkSel"));
             if (cb.Checked == true)
             {
-                int idid = Convert.ToInt32(GridView1.DataKeys[i].Value.ToString());
-                bbcads.DeleteByGroupID(idid);
+                int adsID = Convert.ToInt32(GridView1.DataKeys[i].Value.ToString());
+                bbcads.DeleteByGroupID(adsID);
             }
         }
         Response.Write("<script>alert('删除完毕！')</script>");

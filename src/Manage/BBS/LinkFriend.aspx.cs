@@ -22,14 +22,11 @@ public partial class manage_BBS_LinkFriend : System.Web.UI.Page
         badmin.CheckIsLogin();
         if (!Page.IsPostBack)
         {
-            DataTable dt;
+            DataTable dt = bblk.Select_All();
+            Bind(dt);
+            if (dt != null)
             {
-                dt = bblk.Select_All();
-                Bind(dt);
-                if (dt != null)
-                {
-                    dt.Dispose();
-                }
+                dt.Dispose();
             }
         }
     }
@@ -68,13 +65,11 @@ public partial class manage_BBS_LinkFriend : System.Web.UI.Page
         currentpage = GridView1.PageIndex + 1;
         Allnum.Text = dt.Rows.Count.ToString();
         int TotalPageCount; // Number of pages
-        int CurrentPage; // The page currently being viewed
         int PreviousPage; // The last page viewed
         int NextPage; // The next page to be viewed
         int EndPage; // The last page (number of pages)
         int i;
         TotalPageCount = GridView1.PageCount;
-        CurrentPage = GridView1.PageIndex;
         PreviousPage = currentpage - 1;
         NextPage = currentpage + 1;
         EndPage = TotalPageCount;
@@ -104,7 +99,7 @@ public partial class manage_BBS_LinkFriend : System.Web.UI.Page
         }
         else
         {
-            Nextpage.Text = "上一页"; ;
+            Nextpage.Text = "上一页";
         }
         if (Downpage.Enabled == true && TotalPageCount > 1)
         {
@@ -196,16 +191,11 @@ public partial class manage_BBS_LinkFriend : System.Web.UI.Page
             }
         }
         Response.Write("<script>alert('全部更新成功！')</script>");
+        DataTable dt = bblk.Select_All();
+        Bind(dt);
+        if (dt != null)
         {
-            DataTable dt;
-            {
-                dt = bblk.Select_All();
-                Bind(dt);
-                if (dt != null)
-                {
-                    dt.Dispose();
-                }
-            }
+            dt.Dispose();
         }
     }
     protected void txtPage_TextChanged(object sender, EventArgs e)

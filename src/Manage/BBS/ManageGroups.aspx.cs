@@ -46,17 +46,15 @@ public partial class manage_BBS_ManageGroups : System.Web.UI.Page
         {
             CurrentPage = 1;
         }
-        DataTable dtSource = dt;
         PagedDataSource objPage = new PagedDataSource();
-        objPage.DataSource = dtSource.DefaultView;
+        objPage.DataSource = dt.DefaultView;
         objPage.AllowPaging = true;
         objPage.PageSize = 10;
         objPage.CurrentPageIndex = CurrentPage - 1;
         Repeater1.DataSource = objPage;
         Repeater1.DataBind();
-        Allnum.Text = dtSource.DefaultView.Count.ToString();
+        Allnum.Text = dt.DefaultView.Count.ToString();
         int intPageIndex = objPage.PageCount;
-        int intCurrent = objPage.CurrentPageIndex;
         int intPrevious = CurrentPage - 1;
         int intNext = CurrentPage + 1;
         int intEnd = intPageIndex;

@@ -144,8 +144,7 @@ public partial class manage_BBS_RolePermissions : System.Web.UI.Page
     }
     public bool getbool(object ss)
     {
-        int TT =DataConverter.CLng(ss);
-        if (TT == 1)
+        if (DataConverter.CLng(ss) == 1)
         {
             return true;
         }
@@ -159,7 +158,6 @@ public partial class manage_BBS_RolePermissions : System.Web.UI.Page
         B_BBS_Forums bForums = new B_BBS_Forums();
         M_BBS_Forums mForums = new M_BBS_Forums();
          mForums = bForums.GetSelect(DataConverter.CLng(i));
-        string items = mForums.ForumName;
-        return items;
+        return mForums.ForumName;
     }
 }
